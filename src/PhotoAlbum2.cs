@@ -88,7 +88,7 @@ namespace lebendeutschbutton
 	}
 
 
-	public class Photo3
+	public class Photo2
 	{
 		public int mPhotoID { get; set; }
 		public string mCaption{ get; set; }
@@ -128,7 +128,7 @@ namespace lebendeutschbutton
 					b.PutInt("fahrasnum", -75);
 					b.PutInt("traintype", 300);
 					b.PutString("fahrasname", txtfahras.Text);
-					b.PutString("qnum", qindex.Text);
+					b.PutString("qnum", qnumtext.Text);
 					a.PutExtras(b);
 					itemview.Context.StartActivity(a);
 				}
@@ -140,7 +140,7 @@ namespace lebendeutschbutton
 					b.PutInt("fahrasnum", -75);
 					b.PutInt("traintype", 1000);
 					b.PutString("fahrasname", txtfahras.Text);
-					b.PutString("qnum", qindex.Text);
+					b.PutString("qnum", qnumtext.Text);
 					a.PutExtras(b);
 					itemview.Context.StartActivity(a);
 				}
@@ -151,7 +151,7 @@ namespace lebendeutschbutton
 					b.PutInt("fahrasnum", -75);
 					b.PutInt("traintype", 75);
 					b.PutString("fahrasname", txtfahras.Text);
-					b.PutString("qnum", qindex.Text);
+					b.PutString("qnum", qnumtext.Text);
 					a.PutExtras(b);
 					itemview.Context.StartActivity(a);
 

@@ -88,6 +88,7 @@ namespace lebendeutschbutton
                 ShowInterstitial();
             }
             numad++;
+            db.updatenumad(numad);
             mRecycleView = FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.aqsamlist);
             aqsamPlay =new List<Question>();
             if (posall>-1)
