@@ -199,8 +199,9 @@ namespace Android.Widget
             get { return text; }
             set
             {
-                if (text == (value ?? "")) return;
-                text = value ?? "";
+                value = value ?? "";
+                if (text == value) return;
+                text = value;
                 TextChanged?.Invoke(this, new TextChangedEventArgs());
             }
         }
