@@ -212,7 +212,7 @@ namespace lebendeutschbutton
 
 			int ansf = questionPlay[index].anstrue;
 			int anssum = questionPlay[index].anstrue + questionPlay[index].ansfalse + questionPlay[index].ansno;
-			int ansmod = ansf * 100 / anssum;
+			int ansmod = anssum == 0 ? 0 : ansf * 100 / anssum;
 
 			vh.txtpercent.Text = ansmod.ToString() + "%";
 

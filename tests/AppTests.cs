@@ -13,11 +13,12 @@ namespace lebendeutschbutton.Tests
     {
         readonly StringWriter output = new StringWriter();
         readonly Host host;
+        public readonly string Dir = Directory.CreateTempSubdirectory().FullName;
         public string Screen;
 
         public App()
         {
-            host = new Host(Directory.CreateTempSubdirectory().FullName, output);
+            host = new Host(Dir, output);
             host.Launch();
             Screen = output.ToString();
         }
@@ -114,6 +115,14 @@ namespace lebendeutschbutton.Tests
             Assert.Contains("txtresult: Falsch! Richtig ist: Grundgesetz", app.Run("click ln 1", "click btnnext", "click btnans2"));
             Assert.Contains("txtpercent: 33%", app.Run("back"));
             Assert.Contains("txtpercent: 0%", app.Run("click ln 1", "click btnans1", "back"));
+            using (var con = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(app.Dir, "lebendeutsch.db3")))
+            {
+                con.Open();
+                var cmd = con.CreateCommand();
+                cmd.CommandText = "INSERT INTO aqsam (num, name1) VALUES (4, 'Leer')";
+                cmd.ExecuteNonQuery();
+            }
+            Assert.Equal(4, Regex.Matches(app.Run("click btnall", "back"), "txtpercent: 0%").Count);
         }
 
         [Fact]
