@@ -107,7 +107,6 @@ namespace lebendeutschbutton
             mLayoutManager = new GridLayoutManager(this, 1);
             mRecycleView.SetLayoutManager(mLayoutManager);
             mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
-            int lastPosition = mLayoutManager.FindLastCompletelyVisibleItemPosition();
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);
@@ -116,7 +115,6 @@ namespace lebendeutschbutton
 
         private void InputSearch_TextChanged1(object sender, TextChangedEventArgs e)
         {
-            var text = inputSearch.Text;
             if (posall > -1)
             {
                 aqsamPlay = db.getquestionall(inputSearch.Text, 0);
@@ -132,7 +130,6 @@ namespace lebendeutschbutton
             mLayoutManager = new GridLayoutManager(this, 1);
             mRecycleView.SetLayoutManager(mLayoutManager);
             mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
-            int lastPosition = mLayoutManager.FindLastCompletelyVisibleItemPosition();
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);
@@ -142,7 +139,6 @@ namespace lebendeutschbutton
 
         private void InputSearch_TextChanged(object sender, TextChangedEventArgs e)
         {
-            var text = inputSearch.Text;
             if (posall > -1)
             {
                 aqsamPlay = db.getquestionall(inputSearch.Text, 0);
@@ -158,7 +154,6 @@ namespace lebendeutschbutton
             mLayoutManager = new GridLayoutManager(this, 2);
             mRecycleView.SetLayoutManager(mLayoutManager);
             mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
-            int lastPosition = mLayoutManager.FindLastCompletelyVisibleItemPosition();
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);

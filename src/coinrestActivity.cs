@@ -117,7 +117,7 @@ namespace lebendeutschbutton
             var AdAppId1 = "ca-app-pub-0000000000000000~0000000000";
             MobileAds.Initialize(ApplicationContext, AdAppId1);
             ad = MobileAds.GetRewardedVideoAdInstance(ApplicationContext);
-            ad.RewardedVideoAdListener = (IRewardedVideoAdListener)this;
+            ad.RewardedVideoAdListener = this;
             ad.LoadAd("ca-app-pub-0000000000000000/0000000000", new AdRequest.Builder().Build());
             if (!ad.IsLoaded)
             {

@@ -20,10 +20,7 @@ namespace AndroidX.RecyclerView.Widget
             }
         }
 
-        public void SetLayoutManager(LayoutManager layout)
-        {
-            layout.recycler = this;
-        }
+        public void SetLayoutManager(LayoutManager layout) { }
 
         public abstract class Adapter
         {
@@ -39,20 +36,12 @@ namespace AndroidX.RecyclerView.Widget
             public int Position { get; internal set; }
         }
 
-        public abstract class LayoutManager
-        {
-            internal RecyclerView recycler;
-        }
+        public abstract class LayoutManager { }
     }
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
         public LinearLayoutManager(Context context) { }
-
-        public int FindLastCompletelyVisibleItemPosition()
-        {
-            return recycler == null ? -1 : recycler.children.Count - 1;
-        }
     }
 
     public class GridLayoutManager : LinearLayoutManager
