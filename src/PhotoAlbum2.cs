@@ -164,12 +164,12 @@ namespace lebendeutschbutton
 	}
 	public class PhotoAlbumAdapter2 : AndroidX.RecyclerView.Widget.RecyclerView.Adapter
 	{
-		public System.Collections.Generic.List<aqsam1> mQuestion;
+		public System.Collections.Generic.List<aqsam1> mAqsam;
 		public	int mtraintype;
-		public PhotoAlbumAdapter2(System.Collections.Generic.List<aqsam1> photoAlbum,int traintype)
+		public PhotoAlbumAdapter2(System.Collections.Generic.List<aqsam1> aqsamPlay,int traintype)
 		{
 			
-			mQuestion = photoAlbum;
+			mAqsam = aqsamPlay;
 			
 				mtraintype=traintype;
 		}
@@ -178,13 +178,13 @@ namespace lebendeutschbutton
 
 		public override int ItemCount
 		{
-			get { return mQuestion.Count; }
+			get { return mAqsam.Count; }
 		}
 
 		public override void OnBindViewHolder(AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder holder, int position)
 		{
 			var vh = holder as PhotoViewHolder2;
-			setValueToTools(position, vh, mQuestion, mtraintype);
+			setValueToTools(position, vh, mAqsam, mtraintype);
 		}
 
 
@@ -203,15 +203,15 @@ namespace lebendeutschbutton
 				ItemClick(this, obj);
 		}
 
-		public void setValueToTools(int index, PhotoViewHolder2 vh, System.Collections.Generic.List<aqsam1> questionPlay, int traintype1)
+		public void setValueToTools(int index, PhotoViewHolder2 vh, System.Collections.Generic.List<aqsam1> aqsamPlay, int traintype1)
 		{
 			vh.traintype = traintype1;
-			vh.qtext.Text = questionPlay[index].name1;
-			vh.txtfahrasnum.Text = questionPlay[index].id.ToString()??"";
-			vh.txtcount.Text = questionPlay[index].min1.ToString() ?? "";
+			vh.qtext.Text = aqsamPlay[index].name1;
+			vh.txtfahrasnum.Text = aqsamPlay[index].id.ToString()??"";
+			vh.txtcount.Text = aqsamPlay[index].min1.ToString() ?? "";
 
-			int ansf = questionPlay[index].anstrue;
-			int anssum = questionPlay[index].anstrue + questionPlay[index].ansfalse + questionPlay[index].ansno;
+			int ansf = aqsamPlay[index].anstrue;
+			int anssum = aqsamPlay[index].anstrue + aqsamPlay[index].ansfalse + aqsamPlay[index].ansno;
 			int ansmod = anssum == 0 ? 0 : ansf * 100 / anssum;
 
 			vh.txtpercent.Text = ansmod.ToString() + "%";
@@ -225,10 +225,10 @@ namespace lebendeutschbutton
 	{
 		public System.Collections.Generic.List<Question> mQuestion;
 		public	int mtraintype;
-		public PhotoAlbumAdapter3(System.Collections.Generic.List<Question> photoAlbum, int traintype)
+		public PhotoAlbumAdapter3(System.Collections.Generic.List<Question> questionPlay, int traintype)
 		{
 			
-			mQuestion = photoAlbum;
+			mQuestion = questionPlay;
 			
 				mtraintype=traintype;
 		}

@@ -36,7 +36,7 @@ namespace lebendeutschbutton
         DBHelper db;        
         public string currenttext;
         public Android.Speech.Tts.OperationResult status11;        
-        List<Question> aqsamPlay;        
+        List<Question> questionPlay;        
         Button btn1;
         Button btn2;
         Button btn3;
@@ -90,23 +90,23 @@ namespace lebendeutschbutton
             numad++;
             db.updatenumad(numad);
             mRecycleView = FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.aqsamlist);
-            aqsamPlay =new List<Question>();
+            questionPlay =new List<Question>();
             if (posall>-1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 0);
+                questionPlay = db.getquestionall(inputSearch.Text, 0);
             }
             else
             if (posfav>-1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 1);
+                questionPlay = db.getquestionall(inputSearch.Text, 1);
             }
             else
             {
-                aqsamPlay = db.getquestionfahras(fahrasname, 0);
+                questionPlay = db.getquestionfahras(fahrasname, 0);
             }
             mLayoutManager = new GridLayoutManager(this, 1);
             mRecycleView.SetLayoutManager(mLayoutManager);
-            mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
+            mAdapter = new PhotoAlbumAdapter3(questionPlay, traintype1);
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);
@@ -117,19 +117,19 @@ namespace lebendeutschbutton
         {
             if (posall > -1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 0);
+                questionPlay = db.getquestionall(inputSearch.Text, 0);
             }
             else if (posfav>-1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 1);
+                questionPlay = db.getquestionall(inputSearch.Text, 1);
             }
             else
             {
-                aqsamPlay = db.getquestionfahras(fahrasname, 0);
+                questionPlay = db.getquestionfahras(fahrasname, 0);
             }
             mLayoutManager = new GridLayoutManager(this, 1);
             mRecycleView.SetLayoutManager(mLayoutManager);
-            mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
+            mAdapter = new PhotoAlbumAdapter3(questionPlay, traintype1);
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);
@@ -141,19 +141,19 @@ namespace lebendeutschbutton
         {
             if (posall > -1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 0);
+                questionPlay = db.getquestionall(inputSearch.Text, 0);
             }
             else if (posfav > -1)
             {
-                aqsamPlay = db.getquestionall(inputSearch.Text, 1);
+                questionPlay = db.getquestionall(inputSearch.Text, 1);
             }
             else
             {
-                aqsamPlay = db.getquestionfahras(fahrasname, 0);
+                questionPlay = db.getquestionfahras(fahrasname, 0);
             }            
             mLayoutManager = new GridLayoutManager(this, 2);
             mRecycleView.SetLayoutManager(mLayoutManager);
-            mAdapter = new PhotoAlbumAdapter3(aqsamPlay, traintype1);
+            mAdapter = new PhotoAlbumAdapter3(questionPlay, traintype1);
             {
                 mRecycleView.SetAdapter(mAdapter);
                 mRecycleView.SetLayoutManager(mLayoutManager);
