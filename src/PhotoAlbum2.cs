@@ -54,7 +54,7 @@ namespace lebendeutschbutton
 			
 			
 			
-			ln.Click += (e, i) =>
+			ln.Click += (sender, e) =>
 
 			{
 				
@@ -117,7 +117,7 @@ namespace lebendeutschbutton
 			lnpercent = itemview.FindViewById<LinearLayout>(Resource.Id.lnpercent);
 			ln = itemview.FindViewById<LinearLayout>(Resource.Id.ln);
 
-			ln.Click += (e, i) =>
+			ln.Click += (sender, e) =>
 
 			{
 
@@ -266,46 +266,46 @@ namespace lebendeutschbutton
 		{
 			vh.traintype = traintype1;
 
-			var imgname2 = questionPlay[index].imgname;
+			var imgname = questionPlay[index].imgname;
 
 
 			vh.img1.Visibility = ViewStates.Gone;
-			if (imgname2.Length > 0)
+			if (imgname.Length > 0)
 			{
 				vh.img1.Visibility = ViewStates.Visible;
-				var tbResourceID = (int)typeof(Resource.Drawable).GetField(imgname2).GetValue(null);
+				var tbResourceID = (int)typeof(Resource.Drawable).GetField(imgname).GetValue(null);
 					vh.img1.SetBackgroundResource(tbResourceID);
 			}
 
-			var ques11 = questionPlay[index].ans1;
+			var rightanswer = questionPlay[index].ans1;
 			int an1 = questionPlay[index].ans1true;
 			int an2 = questionPlay[index].ans2true;
 			int an3 = questionPlay[index].ans3true;
 			int an4 = questionPlay[index].ans4true;
 			if (an1 == 1)
 			{
-				ques11 = questionPlay[index].ans1;
+				rightanswer = questionPlay[index].ans1;
 
 			}
 
 			else if (an2 == 1)
 			{
-				ques11 = questionPlay[index].ans2;
+				rightanswer = questionPlay[index].ans2;
 			}
 			else if (an3 == 1)
 			{
-				ques11 = questionPlay[index].ans3;
+				rightanswer = questionPlay[index].ans3;
 			}
 			else if (an4 == 1)
 			{
-				ques11 = questionPlay[index].ans4;
+				rightanswer = questionPlay[index].ans4;
 			}
 	
 
 			vh.txtfahras.Text = questionPlay[index].typ1;
 			vh.qtext.Text = questionPlay[index].qtext;
 			vh.qindex.Text = (index+1).ToString();
-			vh.answertext.Text = ques11;
+			vh.answertext.Text = rightanswer;
 			vh.qnumtext.Text = questionPlay[index].qnum.ToString()??"";
 		}
 	}
