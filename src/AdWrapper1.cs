@@ -5,7 +5,7 @@ namespace lebendeutschbutton
 {
     public static class AdWrapper1
     {
-        public static InterstitialAd ConstructFullPageAdd(Context con, string UnitID)
+        public static InterstitialAd ConstructFullPageAd(Context con, string UnitID)
         {
             var ad = new InterstitialAd(con);
             ad.AdUnitId = UnitID;

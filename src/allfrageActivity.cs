@@ -162,7 +162,7 @@ namespace lebendeutschbutton
 
         public void ShowInterstitial()
         {
-            var FinalInterstitialAd = AdWrapper1.ConstructFullPageAdd(this, GetString(Resource.String.BannerAds5CustomUnitID));
+            var FinalInterstitialAd = AdWrapper1.ConstructFullPageAd(this, GetString(Resource.String.BannerAds5CustomUnitID));
             var adListener = new AdListener1();
             adListener.AdLoaded += () =>
             {
